@@ -20,7 +20,7 @@ namespace DRAVIZA
     /// </summary>
     public class FormMain : BaseForm
     {
-        private WebKitBrowser ChromeBrowser;
+        private WebKitBrowser ChromeBrowser = new WebKitBrowser();
 
         [DllImport("user32.dll", EntryPoint = "ShowWindow")]
         public static extern Int32 ShowWindow(int hwnd, int nCmdShow);
@@ -212,7 +212,6 @@ namespace DRAVIZA
                 conn.Close();
             }
 
-            ChromeBrowser = new WebKitBrowser();
             ChromeBrowser.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(ChromeBrowser);
 
@@ -674,7 +673,7 @@ namespace DRAVIZA
 
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            Menu_show_main_window_Click(sender, e);
+            MenuRefreshWindow_Click(sender, e);
         }
 
         private void toolStripMenuItem3_Click(object sender, EventArgs e)

@@ -8,7 +8,6 @@ using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using CCWin;
-using Message;
 
 namespace DRAVIZA
 {

@@ -1,0 +1,9 @@
+namespace DRAVIZA
+{
+    /// <summary>
+    /// The skinned base of DRAVIZA's windows.
+    /// </summary>
+    public class BaseForm : CCWin.CCSkinMain
+    {
+    }
+}
