@@ -1,8 +1,7 @@
 // Stand-in for the MIS server, which can't be had here. It serves, on 127.0.0.1, the two pages
 // DRAVIZA asks for: the kanban page, for the one user and password it is given, and the online
-// report. Usage: mono MisServer.exe PORT USER PASSWORD
+// report, which it prints a line for. Usage: mono MisServer.exe PORT USER PASSWORD
 using System;
-using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Net;
 using System.Security.Cryptography;
@@ -12,8 +11,6 @@ namespace MisServer
 {
     static class Program
     {
-        static readonly Dictionary<string, string> OnlineUsers = new Dictionary<string, string>();
-
         static void Main(string[] args)
         {
             if (args.Length != 3)
@@ -47,9 +44,7 @@ namespace MisServer
                         }
                         break;
                     case "/mis/pc_desk/report_user_online.asp":
-                        string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                        OnlineUsers[query["username"] ?? ""] = (query["hardware_code"] ?? "") + " " + time;
-                        Console.WriteLine("online: username=" + query["username"] + " hardware_code=" + query["hardware_code"] + " at " + time);
+                        Console.WriteLine("online: username=" + query["username"] + " hardware_code=" + query["hardware_code"] + " at " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                         body = "ok";
                         break;
                     default:
@@ -89,8 +84,8 @@ namespace MisServer
             string border = query["noborder"] == "1" ? "none" : "1px solid #333";
             StringBuilder html = new StringBuilder();
             html.Append("<html><head><meta charset=\"utf-8\"><title>生产看板</title><style>");
-            html.AppendFormat("body{{font-family:{0};font-size:{1}px}} table{{border-collapse:collapse;width:100%}} ", font, WebUtilityEncode(query["fontsize"]));
-            html.AppendFormat("td,th{{border:{0};height:{1}px;padding:0 4px}}", border, WebUtilityEncode(query["rowheight"]));
+            html.AppendFormat("body{{font-family:{0};font-size:{1}px}} table{{border-collapse:collapse;width:100%}} ", font, WebUtility.HtmlEncode(query["fontsize"]));
+            html.AppendFormat("td,th{{border:{0};height:{1}px;padding:0 4px}}", border, WebUtility.HtmlEncode(query["rowheight"]));
             html.Append("</style></head><body><table><tr><th>序号</th><th>工单号</th><th>状态</th></tr>");
             string[] states = { "待生产", "生产中", "已完成" };
             for (int row = 1; row <= lines; row++)
@@ -102,13 +97,8 @@ namespace MisServer
             {
                 html.Append("<p class=\"page\">第 1 页</p>");
             }
-            html.AppendFormat("<p>登录用户：{0}</p></body></html>", WebUtilityEncode(query["tokenusername"]));
+            html.AppendFormat("<p>登录用户：{0}</p></body></html>", WebUtility.HtmlEncode(query["tokenusername"]));
             return html.ToString();
-        }
-
-        static string WebUtilityEncode(string text)
-        {
-            return WebUtility.HtmlEncode(text ?? "");
         }
     }
 }
