@@ -18,7 +18,8 @@ namespace DRAVIZA.Tests
 {
     /// <summary>
     /// Each test gets a fresh jalnevik.mdb made from src/jalnevik.sql in a folder of its own, which
-    /// the forms' exePath points at, and the login parameters that Program.Main reads from it.
+    /// the forms' exePath points at, and login parameters, set as Program.Main sets them, whose MIS
+    /// address is a closed local port.
     /// Every modal dialog the code opens is recorded and answered: message boxes as "caption: text",
     /// other windows by their type's name.
     /// </summary>
