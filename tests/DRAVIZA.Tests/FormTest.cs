@@ -133,17 +133,6 @@ namespace DRAVIZA.Tests
             }
         }
 
-        /// <summary>Lets the message loop run, so that timers fire and dialogs open and close.</summary>
-        protected static void Pump(int milliseconds)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (watch.ElapsedMilliseconds < milliseconds)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
         /// <summary>
         /// Serves answer to every request on a free port of 127.0.0.1, and records each request's
         /// path and query. Returns the port.
