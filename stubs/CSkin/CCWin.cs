@@ -1,7 +1,8 @@
 // Stand-in for the CCWin skin library (CSkin), which no registry serves. It holds only the
-// members that DRAVIZA's forms use. Its one piece of real work: each CmSysButton of a form's
-// SysButtonItems is shown as a small button in the caption strip, and a click on it raises
-// SysBottomClick. The look properties are plain properties; nothing else is drawn.
+// members that DRAVIZA's forms use. Its real work: each CmSysButton of a form's SysButtonItems is
+// shown as a small button in the caption strip, and a click on it raises SysBottomClick; and
+// SkinTabControl draws each tab's caption level and centred in its tab. The look properties are
+// plain properties; nothing else is drawn.
 using System;
 using System.Collections.ObjectModel;
 using System.Drawing;
@@ -168,6 +169,18 @@ namespace CCWin.SkinControl
     public class SkinTabControl : TabControl
     {
         public enum ePageImagePosition { Left }
+
+        public SkinTabControl()
+        {
+            DrawMode = TabDrawMode.OwnerDrawFixed;
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            TextRenderer.DrawText(e.Graphics, TabPages[e.Index].Text, Font, GetTabRect(e.Index), ForeColor,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+            base.OnDrawItem(e);
+        }
 
         public Animation Animation { get; set; }
         public AnimationType AnimatorType { get; set; }
