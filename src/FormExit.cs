@@ -154,7 +154,7 @@ namespace DRAVIZA
             this.AcceptButton = this.btSend_min;
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.CancelButton = this.btSend_exit;
+            this.CancelButton = this.btn_cancel;
             this.ClientSize = new Size(289, 129);
             this.ControlBox = false;
             this.Controls.Add(this.btn_cancel);

@@ -34,6 +34,8 @@ namespace DRAVIZA
         public const int SPI_SETWORKAREA = 47;
         public const int SPI_GETWORKAREA = 48;
         private bool m_IsFullScreen = false;
+        // The work area read on entering full screen, given back on leaving it.
+        private Rectangle srcRectangle = Rectangle.Empty;
         private int left_time=0;
         private int first_time = 0;
         private int first_flag = 0;
@@ -229,10 +231,11 @@ namespace DRAVIZA
 
         /// <summary>
         /// actFlag 0 is a timed refresh. Any other value forces a restart of the external browser.
-        /// Every call also makes sure the timer is running.
+        /// Every call also makes sure the timer is running, which ends a pause.
         /// </summary>
         private void loadChromeUrl(int actFlag)
         {
+            refresh_flag = 0;
             timer_Send_Get_New_Msg.Enabled = true;
             timer_Send_Get_New_Msg.Start();
 
@@ -241,7 +244,7 @@ namespace DRAVIZA
             {
                 sep = "&";
             }
-            string currentUrl = Data.PageUrl + sep + "tokenusername=" + Data.UserName + "&tokenkey=" + Data.TokenKey("") + "&lines=" + Data.ShowNumPerPage + "&showpage=" + Data.ShowPage + "&fontsize=" + Data.PageFontSize + "&fontname=" + Data.PageFontName+ "&rowheight=" + Data.PageRowHeight + "&noborder=" + Data.NoBorder;
+            string currentUrl = Data.PageUrl + sep + "tokenusername=" + Uri.EscapeDataString(Data.UserName) + "&tokenkey=" + Data.TokenKey("") + "&lines=" + Data.ShowNumPerPage + "&showpage=" + Data.ShowPage + "&fontsize=" + Data.PageFontSize + "&fontname=" + Uri.EscapeDataString(Data.PageFontName)+ "&rowheight=" + Data.PageRowHeight + "&noborder=" + Data.NoBorder;
 
             if (Data.AppCoreFlag == "0")//调用内部浏览器
             {
@@ -283,8 +286,9 @@ namespace DRAVIZA
                         ProcessStartInfo startInfo = new ProcessStartInfo();
                         // 2. 设置属性
                         startInfo.FileName = Data.BrowerPath; // 谷歌浏览器路径
-                        // Kiosk mode opens the page full screen without browser chrome.
-                        startInfo.Arguments = string.Format("--kiosk {0}", currentUrl);
+                        // Kiosk mode opens the page full screen without browser chrome. The address
+                        // is quoted, so it stays one argument.
+                        startInfo.Arguments = string.Format("--kiosk \"{0}\"", currentUrl);
                         // 3. 通过ProcessStartInfo实例启动外部程序
                         try
                         {
@@ -308,6 +312,16 @@ namespace DRAVIZA
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Windows shutting down or logging off is not held up: full screen is left, so the
+            // taskbar and work area come back, and the window closes.
+            if (e.CloseReason == CloseReason.WindowsShutDown)
+            {
+                if (m_IsFullScreen)
+                {
+                    btnFullScreen_Click(null, null);
+                }
+                return;
+            }
             // When this setting is 1, closing never ends the program. Full screen is left, so the
             // taskbar comes back, and the window goes to the tray.
             if (Data.ExitConfirm == 1)
@@ -369,6 +383,12 @@ namespace DRAVIZA
         {
             if (WindowState == FormWindowState.Minimized)
             {
+                // Full screen is left first, as when closing to the tray, so the taskbar comes
+                // back and the tray can show the window full screen again.
+                if (m_IsFullScreen)
+                {
+                    btnFullScreen_Click(null, null);
+                }
                 this.Hide();
                 notifyIcon.Visible = true;
             }
@@ -476,7 +496,7 @@ namespace DRAVIZA
                     btnFullScreen_Click(null, null);
                 }
                 notifyIcon.Visible = false;
-                string userChangeAppPath = Directory.GetCurrentDirectory() + "\\UserChange.exe";
+                string userChangeAppPath = exePath + "\\UserChange.exe";
                 try
                 {
                     System.Diagnostics.Process.Start(userChangeAppPath, "s");
@@ -530,7 +550,7 @@ namespace DRAVIZA
                 Data.LastReportOnlineTime = DateTime.Now;
 
                 string url = "http://" + Data.MISIP + "/mis/pc_desk/report_user_online.asp";
-                string parameter = "username=" + Data.UserName + "&hardware_code=" + Data.CPUSerialNumber;
+                string parameter = "username=" + Uri.EscapeDataString(Data.UserName) + "&hardware_code=" + Data.CPUSerialNumber;
                 string returnString = Data.HttpGet(url, parameter);
             }
 
@@ -633,7 +653,6 @@ namespace DRAVIZA
         /// </summary>
         public bool SetFormFullScreen(bool fullscreen)
         {
-            Rectangle srcRectangle = Rectangle.Empty;
             Int32 hWnd = 0;
             hWnd = FindWindow("Shell_TrayWnd", null);
             if (hWnd == 0)

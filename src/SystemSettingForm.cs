@@ -155,7 +155,7 @@ namespace DRAVIZA
             try
             {
                 findexp = 0;
-                RegistryKey emulationKey = localKey.OpenSubKey("SOFTWARE\\Microsoft\\Internet Explorer\\MAIN\\FeatureControl\\FEATURE_BROWSER_EMULATION", true);
+                RegistryKey emulationKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Internet Explorer\\MAIN\\FeatureControl\\FEATURE_BROWSER_EMULATION", true);
                 if (emulationKey != null)
                 {
                     foreach (String valueName in emulationKey.GetValueNames())
@@ -169,8 +169,8 @@ namespace DRAVIZA
                     {
                         emulationKey.SetValue(expName, Convert.ToInt32("11001"), RegistryValueKind.DWord);
                     }
+                    emulationKey.Close();
                 }
-                emulationKey.Close();
             }
             catch (Exception ex)
             {
@@ -524,7 +524,7 @@ namespace DRAVIZA
             {
                 deletch = "&";
             }
-            string strCommand = txtPageUrl.Text + deletch + "tokenusername=" + Data.UserName + "&tokenkey=" + Data.TokenKey("") + "&lines=" + Data.ShowNumPerPage + "&showpage=" + Data.ShowPage + "&fontsize=" + Data.PageFontSize + "&fontname=" + Data.PageFontName + "&rowheight=" + Data.PageRowHeight + "&noborder=" + Data.NoBorder;
+            string strCommand = txtPageUrl.Text + deletch + "tokenusername=" + Uri.EscapeDataString(Data.UserName) + "&tokenkey=" + Data.TokenKey("") + "&lines=" + Data.ShowNumPerPage + "&showpage=" + Data.ShowPage + "&fontsize=" + Data.PageFontSize + "&fontname=" + Uri.EscapeDataString(Data.PageFontName) + "&rowheight=" + Data.PageRowHeight + "&noborder=" + Data.NoBorder;
             try
             {
                 System.Diagnostics.Process.Start(strCommand);

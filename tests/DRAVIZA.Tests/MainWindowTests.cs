@@ -57,10 +57,11 @@ namespace DRAVIZA.Tests
             List<string> requests = new List<string>();
             Data.MISIP = "127.0.0.1:" + Serve("ok", requests);
             Data.CPUSerialNumber = "BFEBFBFF000906EA";
+            Data.UserName = "R&D";
             FormMain main = NewMain();
             Tick(main);
             Tick(main);
-            Assert.Equal(new[] { "/mis/pc_desk/report_user_online.asp?username=admin&hardware_code=BFEBFBFF000906EA" }, requests);
+            Assert.Equal(new[] { "/mis/pc_desk/report_user_online.asp?username=R%26D&hardware_code=BFEBFBFF000906EA" }, requests);
         }
 
         [Fact]
@@ -68,6 +69,7 @@ namespace DRAVIZA.Tests
         {
             string browser = FakeBrowser();
             Sql("update all_around_value set number_1=1, text_1='" + browser + "' where inner_id=100014;");
+            Data.UserName = "wall board";
             FormMain main = NewMain();
             try
             {
@@ -75,7 +77,7 @@ namespace DRAVIZA.Tests
                 Call(main, "loadChromeUrl", 0);
                 List<int> first = ProcessController.GetProcessIdsByPath(browser);
                 Assert.Single(first);
-                Assert.Contains("--kiosk\0" + Kanban + "?tokenusername=admin&", File.ReadAllText("/proc/" + first[0] + "/cmdline"));
+                Assert.EndsWith("\0--kiosk\0" + Kanban + "?tokenusername=wall%20board&tokenkey=" + Data.TokenKey("") + "&lines=20&showpage=0&fontsize=12&fontname=songti&rowheight=24&noborder=0\0", File.ReadAllText("/proc/" + first[0] + "/cmdline"));
                 Call(main, "loadChromeUrl", 0);
                 Assert.Equal(first, ProcessController.GetProcessIdsByPath(browser));
                 Click(main, "MenuRefreshWindow");
@@ -190,6 +192,14 @@ namespace DRAVIZA.Tests
             straight.Close();
             Assert.False(straight.Visible);
             Assert.Equal(2, Dialogs.Count);
+
+            FormMain shuttingDown = NewMain();
+            shuttingDown.Show();
+            FormClosingEventArgs shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+            Call(shuttingDown, "Form1_FormClosing", null, shutdown);
+            Assert.False(shutdown.Cancel);
+            Assert.Equal(FormBorderStyle.Sizable, shuttingDown.FormBorderStyle);
+            Assert.Equal(2, Dialogs.Count);
         }
 
         private DialogResult AnswerExitDialog(Action<FormExit> choose)
@@ -209,6 +219,11 @@ namespace DRAVIZA.Tests
                 Field<Button>(exit, "btSend_exit").PerformClick();
             }));
             Assert.Equal(DialogResult.Ignore, AnswerExitDialog(exit => Field<Button>(exit, "btn_cancel").PerformClick()));
+            Assert.Equal(DialogResult.Ignore, AnswerExitDialog(exit =>
+            {
+                Field<RadioButton>(exit, "radio_exit").Checked = true;
+                Call(exit, "ProcessDialogKey", Keys.Escape);
+            }));
         }
 
         [Fact]
