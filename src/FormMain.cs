@@ -20,7 +20,7 @@ namespace DRAVIZA
     /// </summary>
     public class FormMain : BaseForm
     {
-        private WebKitBrowser ChromeBrowser = new WebKitBrowser();
+        private WebKitBrowser webKitBrowser = new WebKitBrowser();
 
         [DllImport("user32.dll", EntryPoint = "ShowWindow")]
         public static extern Int32 ShowWindow(int hwnd, int nCmdShow);
@@ -120,7 +120,7 @@ namespace DRAVIZA
 
                 // A configured browser path that no longer exists is dropped, and installed Chrome
                 // is tried instead. If Chrome is not found either, the path stays empty and
-                // loadChromeUrl reports it when the external browser is used.
+                // loadPageUrl reports it when the external browser is used.
                 if (Data.BrowerPath != "")
                 {
                     if (!File.Exists(Data.BrowerPath))
@@ -214,8 +214,8 @@ namespace DRAVIZA
                 conn.Close();
             }
 
-            ChromeBrowser.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.Controls.Add(ChromeBrowser);
+            webKitBrowser.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Controls.Add(webKitBrowser);
 
             // With null arguments this goes through the normal toggle. In built-in browser mode,
             // m_IsFullScreen flips from false to true, so the window starts full screen. In
@@ -233,7 +233,7 @@ namespace DRAVIZA
         /// actFlag 0 is a timed refresh. Any other value forces a restart of the external browser.
         /// Every call also makes sure the timer is running, which ends a pause.
         /// </summary>
-        private void loadChromeUrl(int actFlag)
+        private void loadPageUrl(int actFlag)
         {
             refresh_flag = 0;
             timer_Send_Get_New_Msg.Enabled = true;
@@ -251,7 +251,7 @@ namespace DRAVIZA
                 this.Show();
                 try
                 {
-                    ChromeBrowser.Navigate(currentUrl);
+                    webKitBrowser.Navigate(currentUrl);
                 }
                 catch (System.Exception ee)
                 {
@@ -310,7 +310,7 @@ namespace DRAVIZA
             }
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Windows shutting down or logging off is not held up: full screen is left, so the
             // taskbar and work area come back, and the window closes.
@@ -394,14 +394,14 @@ namespace DRAVIZA
             }
             if (WindowState == FormWindowState.Maximized)
             {
-                ChromeBrowser.Visible = false;
-                ChromeBrowser.Visible = true;
-                ChromeBrowser.Dock = System.Windows.Forms.DockStyle.None;
+                webKitBrowser.Visible = false;
+                webKitBrowser.Visible = true;
+                webKitBrowser.Dock = System.Windows.Forms.DockStyle.None;
                 // Leaves a 3-pixel border on each side and 25 pixels at the top. For example, a
                 // 915-pixel-wide form gives a browser 909 pixels wide.
-                ChromeBrowser.Location = new Point(3, 25);
-                ChromeBrowser.Width = this.Width - 6;
-                ChromeBrowser.Height = this.Height - 28;   
+                webKitBrowser.Location = new Point(3, 25);
+                webKitBrowser.Width = this.Width - 6;
+                webKitBrowser.Height = this.Height - 28;   
             }
             if (WindowState == FormWindowState.Normal)
             {
@@ -414,10 +414,10 @@ namespace DRAVIZA
                 {
                     this.Height = 560;
                 }
-                ChromeBrowser.Dock = System.Windows.Forms.DockStyle.None;
-                ChromeBrowser.Location = new Point(3, 25);
-                ChromeBrowser.Width = this.Width - 6;
-                ChromeBrowser.Height = this.Height - 28;
+                webKitBrowser.Dock = System.Windows.Forms.DockStyle.None;
+                webKitBrowser.Location = new Point(3, 25);
+                webKitBrowser.Width = this.Width - 6;
+                webKitBrowser.Height = this.Height - 28;
             }
         }
 
@@ -560,7 +560,7 @@ namespace DRAVIZA
             if (first_flag == 0 && first_time > 3)
             {
                 first_flag = 1;
-                loadChromeUrl(1);
+                loadPageUrl(1);
             }
 
             if (first_flag == 1)
@@ -581,7 +581,7 @@ namespace DRAVIZA
                 left_time = Data.NewMsgAutoAlertIntervalTime;
                 Data.timer_Get_New_Msg_Flag = "1";
                 Data.timer_Get_New_Msg_Time = DateTime.Now;
-                loadChromeUrl(0);
+                loadPageUrl(0);
             }
             Data.timer_Get_New_Msg_Flag = "0";
         }
@@ -677,7 +677,7 @@ namespace DRAVIZA
 
         private void MenuRefreshWindow_Click(object sender, EventArgs e)
         {
-            loadChromeUrl(1);
+            loadPageUrl(1);
         }
 
         private void FormMain_SysBottomClick(object sender, CCWin.SkinControl.SysButtonEventArgs e)
@@ -1045,7 +1045,7 @@ namespace DRAVIZA
             cmSysButton1});
             this.Text = "DRAVIZA";
             this.SysBottomClick += new CCWin.CCSkinMain.SysBottomEventHandler(this.FormMain_SysBottomClick);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
             this.Load += new System.EventHandler(this.FormMain_Load);
             this.SizeChanged += new System.EventHandler(this.FormMain_SizeChanged);
             this.MainMenu.ResumeLayout(false);

@@ -24,7 +24,7 @@ namespace DRAVIZA.Tests
             Assert.Equal(new[] { "保存失败: 禁止保存：MIS服务器地址和用户名不能为空，请检查！", "更新成功: 成功更新登录参数！" }, Dialogs);
             Assert.Equal("127.0.0.1:8|li|secret", Sql("select text_2, text_3, text_4 from all_around_value where inner_id=100014;"));
             Click(main, "MenuRefreshWindow");
-            Assert.Contains("?tokenusername=li&tokenkey=" + Data.TokenKey("") + "&", Field<WebKitBrowser>(main, "ChromeBrowser").Text);
+            Assert.Contains("?tokenusername=li&tokenkey=" + Data.TokenKey("") + "&", Field<WebKitBrowser>(main, "webKitBrowser").Text);
         }
 
         [Fact]

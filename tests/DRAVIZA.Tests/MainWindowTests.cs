@@ -14,12 +14,12 @@ namespace DRAVIZA.Tests
 
         private static string Page(FormMain main)
         {
-            return Field<WebKitBrowser>(main, "ChromeBrowser").Text;
+            return Field<WebKitBrowser>(main, "webKitBrowser").Text;
         }
 
         private static void ClearPage(FormMain main)
         {
-            Field<WebKitBrowser>(main, "ChromeBrowser").Text = "";
+            Field<WebKitBrowser>(main, "webKitBrowser").Text = "";
         }
 
         private static void Tick(FormMain main)
@@ -74,11 +74,11 @@ namespace DRAVIZA.Tests
             try
             {
                 Assert.False(main.Visible);
-                Call(main, "loadChromeUrl", 0);
+                Call(main, "loadPageUrl", 0);
                 List<int> first = ProcessController.GetProcessIdsByPath(browser);
                 Assert.Single(first);
                 Assert.EndsWith("\0--kiosk\0" + Kanban + "?tokenusername=wall%20board&tokenkey=" + Data.TokenKey("") + "&lines=20&showpage=0&fontsize=12&fontname=songti&rowheight=24&noborder=0\0", File.ReadAllText("/proc/" + first[0] + "/cmdline"));
-                Call(main, "loadChromeUrl", 0);
+                Call(main, "loadPageUrl", 0);
                 Assert.Equal(first, ProcessController.GetProcessIdsByPath(browser));
                 Click(main, "MenuRefreshWindow");
                 List<int> second = ProcessController.GetProcessIdsByPath(browser);
@@ -101,7 +101,7 @@ namespace DRAVIZA.Tests
             Sql("update all_around_value set number_1=1, text_1='" + Path.Combine(DataDir, "gone", "chrome") + "' where inner_id=100014;");
             FormMain main = NewMain();
             Assert.Equal("", Data.BrowerPath);
-            Call(main, "loadChromeUrl", 1);
+            Call(main, "loadPageUrl", 1);
             Assert.Equal(new[] { "错误提示: 无法打开指定的浏览器，请在“设置->程序网络设置”中指定浏览器所在位置！", "SystemSettingForm" }, Dialogs);
         }
 
@@ -196,7 +196,7 @@ namespace DRAVIZA.Tests
             FormMain shuttingDown = NewMain();
             shuttingDown.Show();
             FormClosingEventArgs shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
-            Call(shuttingDown, "Form1_FormClosing", null, shutdown);
+            Call(shuttingDown, "FormMain_FormClosing", null, shutdown);
             Assert.False(shutdown.Cancel);
             Assert.Equal(FormBorderStyle.Sizable, shuttingDown.FormBorderStyle);
             Assert.Equal(2, Dialogs.Count);
