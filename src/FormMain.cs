@@ -39,7 +39,7 @@ namespace DRAVIZA
         private int left_time=0;
         private int first_time = 0;
         private int first_flag = 0;
-        private int refresh_flag = 0;
+        private int pause_flag = 0;
         private OleDbConnection conn = new OleDbConnection("provider=Microsoft.Jet.OLEDB.4.0;data source=" + exePath + "\\jalnevik.mdb");
 
         private System.ComponentModel.IContainer components = null;
@@ -55,7 +55,7 @@ namespace DRAVIZA
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
         private System.Windows.Forms.ToolStripMenuItem menu_exit;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
-        private System.Windows.Forms.Timer timer_Send_Get_New_Msg;
+        private System.Windows.Forms.Timer timer_refresh;
         private System.Windows.Forms.ToolTip toolTip;
         private System.Windows.Forms.Button btnFullScreen;
         private System.Windows.Forms.ToolStripMenuItem MenuRefreshWindow;
@@ -79,8 +79,8 @@ namespace DRAVIZA
             // at once, because far more than 60 seconds and the refresh interval have already
             // passed.
             Data.LastReportOnlineTime = Convert.ToDateTime("2017-1-1 12:00:00");
-            Data.timer_Get_New_Msg_Time = Data.LastReportOnlineTime;
-            Data.timer_Get_New_Msg_Flag = "0";
+            Data.LastRefreshTime = Data.LastReportOnlineTime;
+            Data.RefreshFlag = "0";
 
             try
             {
@@ -137,7 +137,7 @@ namespace DRAVIZA
                     }
                 }
 
-                Data.NewMsgAutoAlertIntervalTime = 10;
+                Data.RefreshIntervalTime = 10;
                 str = "Select number_2,number_3,number_4,number_5,text_1,text_2,text_3,text_8 From all_around_value where inner_id=100005";//DRAVIZA设置
                 myCmd2 = new OleDbCommand(str, conn);
                 dr = myCmd2.ExecuteReader();
@@ -146,13 +146,13 @@ namespace DRAVIZA
                     // Too-small values are replaced, not clamped. For example, an interval of 3
                     // becomes 10, while 5 stays 5. A DBNull here makes Convert.ToInt32 throw,
                     // which ends the program through the catch below.
-                    Data.NewMsgAutoAlertIntervalTime = Convert.ToInt32(dr.GetValue(0));
-                    if (Data.NewMsgAutoAlertIntervalTime < 5)
+                    Data.RefreshIntervalTime = Convert.ToInt32(dr.GetValue(0));
+                    if (Data.RefreshIntervalTime < 5)
                     {
-                        Data.NewMsgAutoAlertIntervalTime = 10;
+                        Data.RefreshIntervalTime = 10;
                     }
                     // The countdown shown in the title starts from the interval read here.
-                    left_time = Data.NewMsgAutoAlertIntervalTime;
+                    left_time = Data.RefreshIntervalTime;
 
                     Data.ShowNumPerPage = Convert.ToInt32(dr.GetValue(1));
                     if (Data.ShowNumPerPage < 10)
@@ -235,9 +235,9 @@ namespace DRAVIZA
         /// </summary>
         private void loadPageUrl(int actFlag)
         {
-            refresh_flag = 0;
-            timer_Send_Get_New_Msg.Enabled = true;
-            timer_Send_Get_New_Msg.Start();
+            pause_flag = 0;
+            timer_refresh.Enabled = true;
+            timer_refresh.Start();
 
             string sep = "?";
             if (Data.PageUrl.IndexOf("?") > -1)
@@ -542,7 +542,7 @@ namespace DRAVIZA
         /// <summary>
         /// Runs once a second. The online report is sent at most once every 60 seconds.
         /// </summary>
-        private void timer_Send_Get_New_Msg_Tick(object sender, EventArgs e)
+        private void timer_refresh_Tick(object sender, EventArgs e)
         {
             TimeSpan t;
             if ((DateTime.Now - Data.LastReportOnlineTime).TotalSeconds >= 60)
@@ -571,19 +571,19 @@ namespace DRAVIZA
             this.Text = "DRAVIZA " + Data.AppVersion+"（登录用户："+Data.MyName+"，页面将于 " + left_time.ToString() + " 秒后自动刷新）";
             left_time -= 1;
 
-            t = DateTime.Now - Data.timer_Get_New_Msg_Time;
+            t = DateTime.Now - Data.LastRefreshTime;
 
             // The page reloads when the interval has passed since the last load or when the
             // countdown reaches 0. Both are reset together. With an interval of 10, the title
             // counts 10 down to 1, and then the page reloads.
-            if ((Data.timer_Get_New_Msg_Flag == "0" && t.TotalSeconds >= Data.NewMsgAutoAlertIntervalTime) || (Data.timer_Get_New_Msg_Flag == "1" && t.TotalSeconds > 60) || left_time==0)
+            if ((Data.RefreshFlag == "0" && t.TotalSeconds >= Data.RefreshIntervalTime) || (Data.RefreshFlag == "1" && t.TotalSeconds > 60) || left_time==0)
             {
-                left_time = Data.NewMsgAutoAlertIntervalTime;
-                Data.timer_Get_New_Msg_Flag = "1";
-                Data.timer_Get_New_Msg_Time = DateTime.Now;
+                left_time = Data.RefreshIntervalTime;
+                Data.RefreshFlag = "1";
+                Data.LastRefreshTime = DateTime.Now;
                 loadPageUrl(0);
             }
-            Data.timer_Get_New_Msg_Flag = "0";
+            Data.RefreshFlag = "0";
         }
 
         /// <summary>
@@ -716,20 +716,20 @@ namespace DRAVIZA
         /// </summary>
         private void MenuStopContinue_Click(object sender, EventArgs e)
         {
-            if (refresh_flag == 0)
+            if (pause_flag == 0)
             {
-                refresh_flag = 1;
+                pause_flag = 1;
                 this.Text = "DRAVIZA " + Data.AppVersion + "（登录用户：" + Data.MyName + "，页面暂停刷新）";
-                timer_Send_Get_New_Msg.Enabled = false;
-                timer_Send_Get_New_Msg.Stop();
+                timer_refresh.Enabled = false;
+                timer_refresh.Stop();
                 ProcessController.CheckAndKillProcess(Data.BrowerPath);
             }
             else
             {
-                refresh_flag = 0;
+                pause_flag = 0;
                 this.Text = "DRAVIZA " + Data.AppVersion + "（登录用户：" + Data.MyName + "，页面将于 " + left_time.ToString() + " 秒后自动刷新）";
-                timer_Send_Get_New_Msg.Enabled = true;
-                timer_Send_Get_New_Msg.Start();
+                timer_refresh.Enabled = true;
+                timer_refresh.Start();
             }
         }
 
@@ -786,7 +786,7 @@ namespace DRAVIZA
             this.menu_about_cs = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
             this.menu_exit = new System.Windows.Forms.ToolStripMenuItem();
-            this.timer_Send_Get_New_Msg = new System.Windows.Forms.Timer(this.components);
+            this.timer_refresh = new System.Windows.Forms.Timer(this.components);
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             this.btnFullScreen = new System.Windows.Forms.Button();
             this.MenuTop = new CCWin.SkinControl.SkinContextMenuStrip();
@@ -928,11 +928,11 @@ namespace DRAVIZA
             this.menu_exit.Text = "退出本程序(&E)";
             this.menu_exit.Click += new System.EventHandler(this.menu_exit_Click);
             // 
-            // timer_Send_Get_New_Msg
+            // timer_refresh
             // 
-            this.timer_Send_Get_New_Msg.Enabled = true;
-            this.timer_Send_Get_New_Msg.Interval = 1000;
-            this.timer_Send_Get_New_Msg.Tick += new System.EventHandler(this.timer_Send_Get_New_Msg_Tick);
+            this.timer_refresh.Enabled = true;
+            this.timer_refresh.Interval = 1000;
+            this.timer_refresh.Tick += new System.EventHandler(this.timer_refresh_Tick);
             // 
             // btnFullScreen
             // 

@@ -69,7 +69,7 @@ namespace DRAVIZA
             this.label11 = new System.Windows.Forms.Label();
             this.numeric_Num_Per_Page = new System.Windows.Forms.NumericUpDown();
             this.label5 = new System.Windows.Forms.Label();
-            this.numeric_alert_interval = new System.Windows.Forms.NumericUpDown();
+            this.numeric_refresh_interval = new System.Windows.Forms.NumericUpDown();
             this.label8 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
@@ -106,7 +106,7 @@ namespace DRAVIZA
             this.groupBox4.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numeric_row_height)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numeric_Num_Per_Page)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numeric_alert_interval)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numeric_refresh_interval)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numeric_Page_Font_Size)).BeginInit();
             this.tabPage8.SuspendLayout();
             this.groupBox11.SuspendLayout();
@@ -628,7 +628,7 @@ namespace DRAVIZA
             this.groupBox4.Controls.Add(this.label11);
             this.groupBox4.Controls.Add(this.numeric_Num_Per_Page);
             this.groupBox4.Controls.Add(this.label5);
-            this.groupBox4.Controls.Add(this.numeric_alert_interval);
+            this.groupBox4.Controls.Add(this.numeric_refresh_interval);
             this.groupBox4.Controls.Add(this.label8);
             this.groupBox4.Controls.Add(this.label3);
             this.groupBox4.Controls.Add(this.label2);
@@ -752,16 +752,16 @@ namespace DRAVIZA
             this.label5.TabIndex = 31;
             this.label5.Text = "行/页";
             // 
-            // numeric_alert_interval
+            // numeric_refresh_interval
             // 
-            this.numeric_alert_interval.Location = new System.Drawing.Point(148, 40);
-            this.numeric_alert_interval.Maximum = new decimal(new int[] { 120, 0, 0, 0 });
-            this.numeric_alert_interval.Minimum = new decimal(new int[] { 5, 0, 0, 0 });
-            this.numeric_alert_interval.Name = "numeric_alert_interval";
-            this.numeric_alert_interval.ReadOnly = true;
-            this.numeric_alert_interval.Size = new System.Drawing.Size(45, 21);
-            this.numeric_alert_interval.TabIndex = 29;
-            this.numeric_alert_interval.Value = new decimal(new int[] { 10, 0, 0, 0 });
+            this.numeric_refresh_interval.Location = new System.Drawing.Point(148, 40);
+            this.numeric_refresh_interval.Maximum = new decimal(new int[] { 120, 0, 0, 0 });
+            this.numeric_refresh_interval.Minimum = new decimal(new int[] { 5, 0, 0, 0 });
+            this.numeric_refresh_interval.Name = "numeric_refresh_interval";
+            this.numeric_refresh_interval.ReadOnly = true;
+            this.numeric_refresh_interval.Size = new System.Drawing.Size(45, 21);
+            this.numeric_refresh_interval.TabIndex = 29;
+            this.numeric_refresh_interval.Value = new decimal(new int[] { 10, 0, 0, 0 });
             // 
             // label8
             // 
@@ -1084,7 +1084,7 @@ namespace DRAVIZA
             this.groupBox4.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numeric_row_height)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numeric_Num_Per_Page)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numeric_alert_interval)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numeric_refresh_interval)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numeric_Page_Font_Size)).EndInit();
             this.tabPage8.ResumeLayout(false);
             this.tabPage8.PerformLayout();
@@ -1155,7 +1155,7 @@ namespace DRAVIZA
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.NumericUpDown numeric_Num_Per_Page;
         private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.NumericUpDown numeric_alert_interval;
+        private System.Windows.Forms.NumericUpDown numeric_refresh_interval;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label2;

@@ -113,7 +113,7 @@ namespace DRAVIZA
                 }
                 thisreader.Close();
                 //页面显示设置标签中的参数显示
-                numeric_alert_interval.Value = Convert.ToDecimal(Data.NewMsgAutoAlertIntervalTime);
+                numeric_refresh_interval.Value = Convert.ToDecimal(Data.RefreshIntervalTime);
                 numeric_Num_Per_Page.Value = Convert.ToDecimal(Data.ShowNumPerPage);
                 numeric_Page_Font_Size.Value = Convert.ToDecimal(Data.PageFontSize);
                 numeric_row_height.Value = Convert.ToDecimal(Data.PageRowHeight);
@@ -473,16 +473,16 @@ namespace DRAVIZA
             {
                 conn.Open();
                 string sqlstr = "";
-                Data.NewMsgAutoAlertIntervalTime = Convert.ToInt32(numeric_alert_interval.Value);
+                Data.RefreshIntervalTime = Convert.ToInt32(numeric_refresh_interval.Value);
                 Data.ShowNumPerPage = Convert.ToInt32(numeric_Num_Per_Page.Value);
                 Data.PageFontSize = Convert.ToInt32(numeric_Page_Font_Size.Value);
                 Data.PageRowHeight = Convert.ToInt32(numeric_row_height.Value);
-                Data.NewMsgAutoAlertIntervalTime = Convert.ToInt32(numeric_alert_interval.Value);
+                Data.RefreshIntervalTime = Convert.ToInt32(numeric_refresh_interval.Value);
                 Data.PageFontName = "songti"; if (radio_yahei.Checked) { Data.PageFontName = "yahei"; } if (radio_kaiti.Checked) { Data.PageFontName = "kaiti"; }
                 Data.ShowPage = "0"; if (chk_show_page.Checked) { Data.ShowPage = "1"; }
                 Data.NoBorder = "0"; if (chk_no_border.Checked) { Data.NoBorder = "1"; }
                 Data.PageUrl = txtPageUrl.Text;
-                sqlstr = "update all_around_value set number_2="+Data.NewMsgAutoAlertIntervalTime.ToString()+",number_3="+Data.ShowNumPerPage.ToString()+",number_4="+Data.PageFontSize.ToString()+",number_5="+Data.PageRowHeight.ToString()+",text_1='"+Data.PageFontName+"',text_2='"+Data.ShowPage.ToString()+"',text_3='"+Data.NoBorder.ToString()+"',text_8='"+Data.PageUrl+"' where inner_id=100005";
+                sqlstr = "update all_around_value set number_2="+Data.RefreshIntervalTime.ToString()+",number_3="+Data.ShowNumPerPage.ToString()+",number_4="+Data.PageFontSize.ToString()+",number_5="+Data.PageRowHeight.ToString()+",text_1='"+Data.PageFontName+"',text_2='"+Data.ShowPage.ToString()+"',text_3='"+Data.NoBorder.ToString()+"',text_8='"+Data.PageUrl+"' where inner_id=100005";
                 OleDbCommand cmd = new OleDbCommand(sqlstr, conn);
                 cmd.ExecuteNonQuery();
                 //重启两个内核

@@ -24,7 +24,7 @@ namespace DRAVIZA.Tests
 
         private static void Tick(FormMain main)
         {
-            Call(main, "timer_Send_Get_New_Msg_Tick", null, EventArgs.Empty);
+            Call(main, "timer_refresh_Tick", null, EventArgs.Empty);
         }
 
         [Fact]
@@ -139,10 +139,10 @@ namespace DRAVIZA.Tests
             Assert.StartsWith(Kanban, Page(main));
             Click(main, "MenuStopContinueNotify");
             Assert.Equal("DRAVIZA V25.0515A（登录用户：admin，页面暂停刷新）", main.Text);
-            Assert.False(Field<Timer>(main, "timer_Send_Get_New_Msg").Enabled);
+            Assert.False(Field<Timer>(main, "timer_refresh").Enabled);
             Click(main, "MenuStopContinueNotify");
             Assert.Contains("秒后自动刷新", main.Text);
-            Assert.True(Field<Timer>(main, "timer_Send_Get_New_Msg").Enabled);
+            Assert.True(Field<Timer>(main, "timer_refresh").Enabled);
             Click(main, "menu_system_setup");
             Click(main, "menu_login_parameter");
             Click(main, "menu_about_cs");
@@ -231,10 +231,10 @@ namespace DRAVIZA.Tests
         {
             Sql("update all_around_value set number_2=4, number_3=9, number_4=8, number_5=17, text_1='', text_2='', text_3='' where inner_id=100005;");
             NewMain();
-            Assert.Equal(new object[] { 10, 20, 12, 24, "songti", "0", "0" }, new object[] { Data.NewMsgAutoAlertIntervalTime, Data.ShowNumPerPage, Data.PageFontSize, Data.PageRowHeight, Data.PageFontName, Data.ShowPage, Data.NoBorder });
+            Assert.Equal(new object[] { 10, 20, 12, 24, "songti", "0", "0" }, new object[] { Data.RefreshIntervalTime, Data.ShowNumPerPage, Data.PageFontSize, Data.PageRowHeight, Data.PageFontName, Data.ShowPage, Data.NoBorder });
             Sql("update all_around_value set number_2=5, number_3=10, number_4=9, number_5=18 where inner_id=100005;");
             NewMain();
-            Assert.Equal(new[] { 5, 10, 9, 18 }, new[] { Data.NewMsgAutoAlertIntervalTime, Data.ShowNumPerPage, Data.PageFontSize, Data.PageRowHeight });
+            Assert.Equal(new[] { 5, 10, 9, 18 }, new[] { Data.RefreshIntervalTime, Data.ShowNumPerPage, Data.PageFontSize, Data.PageRowHeight });
         }
     }
 }

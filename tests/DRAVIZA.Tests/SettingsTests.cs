@@ -116,7 +116,7 @@ namespace DRAVIZA.Tests
             SystemSettingForm settings = OpenSettings("tabPage2");
             Assert.Equal("http://127.0.0.1:9/mis/pc_desk/kanban_redirect.asp", Field<TextBox>(settings, "txtPageUrl").Text);
             Field<TextBox>(settings, "txtPageUrl").Text = "http://127.0.0.1:9/board.asp?line=2";
-            Field<NumericUpDown>(settings, "numeric_alert_interval").Value = 30;
+            Field<NumericUpDown>(settings, "numeric_refresh_interval").Value = 30;
             Field<NumericUpDown>(settings, "numeric_Num_Per_Page").Value = 40;
             Field<NumericUpDown>(settings, "numeric_Page_Font_Size").Value = 16;
             Field<NumericUpDown>(settings, "numeric_row_height").Value = 32;
@@ -124,7 +124,7 @@ namespace DRAVIZA.Tests
             Field<CheckBox>(settings, "chk_show_page").Checked = true;
             Click(settings, "btn_page_setup_save");
             Assert.Equal("30|40|16|32|kaiti|1|0|http://127.0.0.1:9/board.asp?line=2", Sql("select number_2, number_3, number_4, number_5, text_1, text_2, text_3, text_8 from all_around_value where inner_id=100005;"));
-            Assert.Equal(30, Data.NewMsgAutoAlertIntervalTime);
+            Assert.Equal(30, Data.RefreshIntervalTime);
             Call(settings, "picResetUrl_Click", null, EventArgs.Empty);
             Assert.Equal("http://127.0.0.1:9/mis/pc_desk/kanban_redirect.asp", Field<TextBox>(settings, "txtPageUrl").Text);
             Assert.Equal(new[] { "更新成功: 成功更新系统设置参数！", "确认恢复: 您确定要将页面网址恢复为预置值吗？" }, Dialogs);

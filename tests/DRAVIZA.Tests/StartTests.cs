@@ -47,7 +47,7 @@ namespace DRAVIZA.Tests
             Assert.Equal("zhang", Data.MyName);
             Assert.Equal("pw", Data.PassWord);
             Assert.Matches("^[0-9A-F]{16}$", Data.CPUSerialNumber);
-            Assert.Equal(15, Data.NewMsgAutoAlertIntervalTime);
+            Assert.Equal(15, Data.RefreshIntervalTime);
             Assert.Equal("http://127.0.0.1:7/mis/pc_desk/kanban_redirect.asp", Data.PageUrl);
             Assert.Equal(FormBorderStyle.None, main.FormBorderStyle);
             Assert.False(main.TopMost);
