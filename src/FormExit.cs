@@ -16,8 +16,8 @@ namespace DRAVIZA
         private RadioButton radio_no_exit;
         private RadioButton radio_exit;
         private CCWin.SkinControl.SkinButton btn_cancel;
-        private CCWin.SkinControl.SkinButton btSend_min;
-        private CCWin.SkinControl.SkinButton btSend_exit;
+        private CCWin.SkinControl.SkinButton btn_minimize;
+        private CCWin.SkinControl.SkinButton btn_exit;
         private IContainer components = null;
 
         public FormExit()
@@ -30,25 +30,25 @@ namespace DRAVIZA
             this.Close();
         }
 
-        private void btSend_Click(object sender, EventArgs e)
+        private void btn_minimize_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
         /// <summary>
-        /// btSend_exit and btSend_min sit at the same spot, so these handlers keep only one of them
+        /// btn_exit and btn_minimize sit at the same spot, so these handlers keep only one of them
         /// visible, and that button decides the result.
         /// </summary>
         private void radio_no_exit_CheckedChanged(object sender, EventArgs e)
         {
-            btSend_exit.Visible = false;
-            btSend_min.Visible = true;
+            btn_exit.Visible = false;
+            btn_minimize.Visible = true;
         }
 
         private void radio_exit_CheckedChanged(object sender, EventArgs e)
         {
-            btSend_exit.Visible = true;
-            btSend_min.Visible = false;
+            btn_exit.Visible = true;
+            btn_minimize.Visible = false;
         }
 
         protected override void Dispose(bool disposing)
@@ -62,48 +62,48 @@ namespace DRAVIZA
 
         private void InitializeComponent()
         {
-            this.btSend_min = new CCWin.SkinControl.SkinButton();
-            this.btSend_exit = new CCWin.SkinControl.SkinButton();
+            this.btn_minimize = new CCWin.SkinControl.SkinButton();
+            this.btn_exit = new CCWin.SkinControl.SkinButton();
             this.btn_cancel = new CCWin.SkinControl.SkinButton();
             this.radio_exit = new RadioButton();
             this.radio_no_exit = new RadioButton();
             this.SuspendLayout();
             // 
-            // btSend_min
+            // btn_minimize
             // 
-            this.btSend_min.BackColor = SystemColors.ButtonFace;
-            this.btSend_min.ControlState = CCWin.SkinClass.ControlState.Normal;
-            this.btSend_min.Cursor = Cursors.Hand;
-            this.btSend_min.DialogResult = DialogResult.OK;
-            this.btSend_min.DownBack = DRAVIZA.Properties.Resources.frameBorderEffect_mouseDownDraw;
-            this.btSend_min.DrawType = CCWin.SkinControl.DrawStyle.Img;
-            this.btSend_min.Location = new Point(122, 95);
-            this.btSend_min.MouseBack = DRAVIZA.Properties.Resources.frameBorderEffect_mouseDownDraw;
-            this.btSend_min.Name = "btSend_min";
-            this.btSend_min.NormlBack = DRAVIZA.Properties.Resources.frameBorderEffect_normalDraw;
-            this.btSend_min.Size = new Size(81, 24);
-            this.btSend_min.TabIndex = 16;
-            this.btSend_min.Text = "最小化(&M)";
-            this.btSend_min.UseVisualStyleBackColor = false;
-            this.btSend_min.Click += new EventHandler(this.btSend_Click);
+            this.btn_minimize.BackColor = SystemColors.ButtonFace;
+            this.btn_minimize.ControlState = CCWin.SkinClass.ControlState.Normal;
+            this.btn_minimize.Cursor = Cursors.Hand;
+            this.btn_minimize.DialogResult = DialogResult.OK;
+            this.btn_minimize.DownBack = DRAVIZA.Properties.Resources.frameBorderEffect_mouseDownDraw;
+            this.btn_minimize.DrawType = CCWin.SkinControl.DrawStyle.Img;
+            this.btn_minimize.Location = new Point(122, 95);
+            this.btn_minimize.MouseBack = DRAVIZA.Properties.Resources.frameBorderEffect_mouseDownDraw;
+            this.btn_minimize.Name = "btn_minimize";
+            this.btn_minimize.NormlBack = DRAVIZA.Properties.Resources.frameBorderEffect_normalDraw;
+            this.btn_minimize.Size = new Size(81, 24);
+            this.btn_minimize.TabIndex = 16;
+            this.btn_minimize.Text = "最小化(&M)";
+            this.btn_minimize.UseVisualStyleBackColor = false;
+            this.btn_minimize.Click += new EventHandler(this.btn_minimize_Click);
             // 
-            // btSend_exit
+            // btn_exit
             // 
-            this.btSend_exit.BackColor = SystemColors.ButtonFace;
-            this.btSend_exit.ControlState = CCWin.SkinClass.ControlState.Normal;
-            this.btSend_exit.Cursor = Cursors.Hand;
-            this.btSend_exit.DialogResult = DialogResult.Cancel;
-            this.btSend_exit.DownBack = DRAVIZA.Properties.Resources.frameBorderEffect_mouseDownDraw;
-            this.btSend_exit.DrawType = CCWin.SkinControl.DrawStyle.Img;
-            this.btSend_exit.Location = new Point(122, 95);
-            this.btSend_exit.MouseBack = DRAVIZA.Properties.Resources.frameBorderEffect_mouseDownDraw;
-            this.btSend_exit.Name = "btSend_exit";
-            this.btSend_exit.NormlBack = DRAVIZA.Properties.Resources.frameBorderEffect_normalDraw;
-            this.btSend_exit.Size = new Size(81, 24);
-            this.btSend_exit.TabIndex = 18;
-            this.btSend_exit.Text = "彻底退出(&E)";
-            this.btSend_exit.UseVisualStyleBackColor = false;
-            this.btSend_exit.Visible = false;
+            this.btn_exit.BackColor = SystemColors.ButtonFace;
+            this.btn_exit.ControlState = CCWin.SkinClass.ControlState.Normal;
+            this.btn_exit.Cursor = Cursors.Hand;
+            this.btn_exit.DialogResult = DialogResult.Cancel;
+            this.btn_exit.DownBack = DRAVIZA.Properties.Resources.frameBorderEffect_mouseDownDraw;
+            this.btn_exit.DrawType = CCWin.SkinControl.DrawStyle.Img;
+            this.btn_exit.Location = new Point(122, 95);
+            this.btn_exit.MouseBack = DRAVIZA.Properties.Resources.frameBorderEffect_mouseDownDraw;
+            this.btn_exit.Name = "btn_exit";
+            this.btn_exit.NormlBack = DRAVIZA.Properties.Resources.frameBorderEffect_normalDraw;
+            this.btn_exit.Size = new Size(81, 24);
+            this.btn_exit.TabIndex = 18;
+            this.btn_exit.Text = "彻底退出(&E)";
+            this.btn_exit.UseVisualStyleBackColor = false;
+            this.btn_exit.Visible = false;
             // 
             // btn_cancel
             // 
@@ -151,17 +151,17 @@ namespace DRAVIZA
             // 
             // FormExit
             // 
-            this.AcceptButton = this.btSend_min;
+            this.AcceptButton = this.btn_minimize;
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.CancelButton = this.btn_cancel;
             this.ClientSize = new Size(289, 129);
             this.ControlBox = false;
             this.Controls.Add(this.btn_cancel);
-            this.Controls.Add(this.btSend_min);
+            this.Controls.Add(this.btn_minimize);
             this.Controls.Add(this.radio_exit);
             this.Controls.Add(this.radio_no_exit);
-            this.Controls.Add(this.btSend_exit);
+            this.Controls.Add(this.btn_exit);
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             this.Name = "FormExit";
             this.Text = "DRAVIZA";

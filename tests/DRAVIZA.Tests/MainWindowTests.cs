@@ -211,12 +211,12 @@ namespace DRAVIZA.Tests
         [Fact]
         public void ExitDialog_TheChosenRadioDecidesWhichButtonAnswers()
         {
-            Assert.Equal(DialogResult.OK, AnswerExitDialog(exit => Field<Button>(exit, "btSend_min").PerformClick()));
+            Assert.Equal(DialogResult.OK, AnswerExitDialog(exit => Field<Button>(exit, "btn_minimize").PerformClick()));
             Assert.Equal(DialogResult.Cancel, AnswerExitDialog(exit =>
             {
                 Field<RadioButton>(exit, "radio_exit").Checked = true;
-                Assert.False(Field<Button>(exit, "btSend_min").Visible);
-                Field<Button>(exit, "btSend_exit").PerformClick();
+                Assert.False(Field<Button>(exit, "btn_minimize").Visible);
+                Field<Button>(exit, "btn_exit").PerformClick();
             }));
             Assert.Equal(DialogResult.Ignore, AnswerExitDialog(exit => Field<Button>(exit, "btn_cancel").PerformClick()));
             Assert.Equal(DialogResult.Ignore, AnswerExitDialog(exit =>
