@@ -90,8 +90,8 @@ namespace DRAVIZA
 
                 Data.ExitConfirm = 0;
                 str = "select number_1 from all_around_value where inner_id=100008";//退出MIS是否需要确认
-                OleDbCommand myCmd2 = new OleDbCommand(str, conn);
-                dr = myCmd2.ExecuteReader();
+                OleDbCommand cmd = new OleDbCommand(str, conn);
+                dr = cmd.ExecuteReader();
                 // If no row matches, the default set above is kept. If several rows match, the
                 // last one read wins. The same holds for the two queries below.
                 while (dr.Read())
@@ -106,8 +106,8 @@ namespace DRAVIZA
                 Data.AppCoreFlag = "0";
                 Data.BrowerPath = "";
                 str = "Select number_1,text_1 From all_around_value where inner_id=100014";//DRAVIZA登录参数设置
-                myCmd2 = new OleDbCommand(str, conn);
-                dr = myCmd2.ExecuteReader();
+                cmd = new OleDbCommand(str, conn);
+                dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
                     if (dr.GetValue(0).ToString() == "1")
@@ -139,8 +139,8 @@ namespace DRAVIZA
 
                 Data.RefreshIntervalTime = 10;
                 str = "Select number_2,number_3,number_4,number_5,text_1,text_2,text_3,text_8 From all_around_value where inner_id=100005";//DRAVIZA设置
-                myCmd2 = new OleDbCommand(str, conn);
-                dr = myCmd2.ExecuteReader();
+                cmd = new OleDbCommand(str, conn);
+                dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
                     // Too-small values are replaced, not clamped. For example, an interval of 3

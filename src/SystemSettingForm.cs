@@ -149,25 +149,25 @@ namespace DRAVIZA
             }
             int syserror = 0;
             RegistryKey localKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, System.Environment.Is64BitOperatingSystem ? RegistryView.Registry64 : RegistryView.Registry32);
-            String expName = System.Diagnostics.Process.GetCurrentProcess().ProcessName + ".exe";
+            String exeName = System.Diagnostics.Process.GetCurrentProcess().ProcessName + ".exe";
             //修改IE浏览器版本为指定值(11001为使用11版)
-            int findexp = 0;
+            int findexe = 0;
             try
             {
-                findexp = 0;
+                findexe = 0;
                 RegistryKey emulationKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Internet Explorer\\MAIN\\FeatureControl\\FEATURE_BROWSER_EMULATION", true);
                 if (emulationKey != null)
                 {
                     foreach (String valueName in emulationKey.GetValueNames())
                     {
-                        if (valueName == expName)
+                        if (valueName == exeName)
                         {
-                            findexp = 1;
+                            findexe = 1;
                         }
                     }
-                    if (findexp == 0)
+                    if (findexe == 0)
                     {
-                        emulationKey.SetValue(expName, Convert.ToInt32("11001"), RegistryValueKind.DWord);
+                        emulationKey.SetValue(exeName, Convert.ToInt32("11001"), RegistryValueKind.DWord);
                     }
                     emulationKey.Close();
                 }
@@ -339,10 +339,10 @@ namespace DRAVIZA
             {
                 conn.Open();
                 string sqlstr = "";
-                string k;
-                k = "0";
-                if (radioWindowsCore.Checked) k = "1";
-                sqlstr = string.Format("update all_around_value set number_1={0},text_1=? where inner_id=100014",k);
+                string coreFlag;
+                coreFlag = "0";
+                if (radioWindowsCore.Checked) coreFlag = "1";
+                sqlstr = string.Format("update all_around_value set number_1={0},text_1=? where inner_id=100014",coreFlag);
                 OleDbCommand cmd = new OleDbCommand(sqlstr, conn);
                 cmd.Parameters.AddWithValue("@text_1", txtBrowsePath.Text);
                 cmd.ExecuteNonQuery();
@@ -488,16 +488,16 @@ namespace DRAVIZA
                 //重启两个内核
                 if (Data.AppCoreFlag == "1")
                 {
-                    string siteurl = Data.BrowerPath.ToLower();
-                    System.Diagnostics.Process[] p = System.Diagnostics.Process.GetProcesses();
-                    foreach (System.Diagnostics.Process PP in p)
+                    string browserPath = Data.BrowerPath.ToLower();
+                    System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcesses();
+                    foreach (System.Diagnostics.Process process in processes)
                     {
-                        string fileexep = "";
-                        try { fileexep = PP.MainModule.FileName.ToLower(); }
-                        catch (Exception) { fileexep = ""; }
-                        if (siteurl == fileexep)
+                        string processPath = "";
+                        try { processPath = process.MainModule.FileName.ToLower(); }
+                        catch (Exception) { processPath = ""; }
+                        if (browserPath == processPath)
                         {
-                            try { PP.Kill(); }
+                            try { process.Kill(); }
                             catch (Exception) { }
                         }
                     }
@@ -519,12 +519,12 @@ namespace DRAVIZA
                 return;
             }
             //优化url防止有问号
-            string deletch = "?";
+            string sep = "?";
             if (txtPageUrl.Text.IndexOf("?") > -1)
             {
-                deletch = "&";
+                sep = "&";
             }
-            string strCommand = txtPageUrl.Text + deletch + "tokenusername=" + Uri.EscapeDataString(Data.UserName) + "&tokenkey=" + Data.TokenKey("") + "&lines=" + Data.ShowNumPerPage + "&showpage=" + Data.ShowPage + "&fontsize=" + Data.PageFontSize + "&fontname=" + Uri.EscapeDataString(Data.PageFontName) + "&rowheight=" + Data.PageRowHeight + "&noborder=" + Data.NoBorder;
+            string strCommand = txtPageUrl.Text + sep + "tokenusername=" + Uri.EscapeDataString(Data.UserName) + "&tokenkey=" + Data.TokenKey("") + "&lines=" + Data.ShowNumPerPage + "&showpage=" + Data.ShowPage + "&fontsize=" + Data.PageFontSize + "&fontname=" + Uri.EscapeDataString(Data.PageFontName) + "&rowheight=" + Data.PageRowHeight + "&noborder=" + Data.NoBorder;
             try
             {
                 System.Diagnostics.Process.Start(strCommand);
