@@ -439,8 +439,7 @@ namespace DRAVIZA
         /// </summary>
         private void menu_exit_Click(object sender, EventArgs e)
         {
-            DialogResult result;
-            result = MessageBox.Show("您确定要彻底退出本程序吗？", "确认退出", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+            DialogResult result = MessageBox.Show("您确定要彻底退出本程序吗？", "确认退出", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
             if (result == DialogResult.OK)
             {
                 if (m_IsFullScreen)
@@ -487,8 +486,7 @@ namespace DRAVIZA
         /// </summary>
         private void menu_log_off_Click(object sender, EventArgs e)
         {
-            DialogResult result;
-            result = MessageBox.Show("您确定要注销/切换用户吗？", "确认切换", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+            DialogResult result = MessageBox.Show("您确定要注销/切换用户吗？", "确认切换", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
             if (result == DialogResult.OK)
             {
                 if (m_IsFullScreen)
@@ -544,14 +542,13 @@ namespace DRAVIZA
         /// </summary>
         private void timer_refresh_Tick(object sender, EventArgs e)
         {
-            TimeSpan t;
             if ((DateTime.Now - Data.LastReportOnlineTime).TotalSeconds >= 60)
             {
                 Data.LastReportOnlineTime = DateTime.Now;
 
                 string url = "http://" + Data.MISIP + "/mis/pc_desk/report_user_online.asp";
                 string parameter = "username=" + Uri.EscapeDataString(Data.UserName) + "&hardware_code=" + Data.CPUSerialNumber;
-                string returnString = Data.HttpGet(url, parameter);
+                Data.HttpGet(url, parameter);
             }
 
             // On the fourth tick the page is force-loaded once. After that, first_flag stays 1 and
@@ -571,7 +568,7 @@ namespace DRAVIZA
             this.Text = "DRAVIZA " + Data.AppVersion+"（登录用户："+Data.MyName+"，页面将于 " + left_time.ToString() + " 秒后自动刷新）";
             left_time -= 1;
 
-            t = DateTime.Now - Data.LastRefreshTime;
+            TimeSpan t = DateTime.Now - Data.LastRefreshTime;
 
             // The page reloads when the interval has passed since the last load or when the
             // countdown reaches 0. Both are reset together. With an interval of 10, the title
@@ -653,8 +650,7 @@ namespace DRAVIZA
         /// </summary>
         public bool SetFormFullScreen(bool fullscreen)
         {
-            Int32 hWnd = 0;
-            hWnd = FindWindow("Shell_TrayWnd", null);
+            Int32 hWnd = FindWindow("Shell_TrayWnd", null);
             if (hWnd == 0)
                 return (false);
 

@@ -113,11 +113,11 @@ namespace DRAVIZA
                 }
                 thisreader.Close();
                 //页面显示设置标签中的参数显示
-                numeric_refresh_interval.Value = Convert.ToDecimal(Data.RefreshIntervalTime);
-                numeric_Num_Per_Page.Value = Convert.ToDecimal(Data.ShowNumPerPage);
-                numeric_Page_Font_Size.Value = Convert.ToDecimal(Data.PageFontSize);
-                numeric_row_height.Value = Convert.ToDecimal(Data.PageRowHeight);
-                numeric_wait_time.Value = Convert.ToDecimal(Data.AutoLoginWaitTime);
+                numeric_refresh_interval.Value = Data.RefreshIntervalTime;
+                numeric_Num_Per_Page.Value = Data.ShowNumPerPage;
+                numeric_Page_Font_Size.Value = Data.PageFontSize;
+                numeric_row_height.Value = Data.PageRowHeight;
+                numeric_wait_time.Value = Data.AutoLoginWaitTime;
                 if (Data.PageFontName == "songti") { radio_songti.Checked = true; }
                 if (Data.PageFontName == "yahei") { radio_yahei.Checked = true; }
                 if (Data.PageFontName == "kaiti") { radio_kaiti.Checked = true; }
@@ -154,7 +154,6 @@ namespace DRAVIZA
             int findexe = 0;
             try
             {
-                findexe = 0;
                 RegistryKey emulationKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Internet Explorer\\MAIN\\FeatureControl\\FEATURE_BROWSER_EMULATION", true);
                 if (emulationKey != null)
                 {
@@ -167,7 +166,7 @@ namespace DRAVIZA
                     }
                     if (findexe == 0)
                     {
-                        emulationKey.SetValue(exeName, Convert.ToInt32("11001"), RegistryValueKind.DWord);
+                        emulationKey.SetValue(exeName, 11001, RegistryValueKind.DWord);
                     }
                     emulationKey.Close();
                 }
@@ -223,11 +222,9 @@ namespace DRAVIZA
             try
             {
                 RegistryKey AutoStartKey = localKey.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                string AutoStartPath = Application.ExecutablePath;
-                AutoStartFlag = 0;
                 if (checkBox_auto_start.Checked)  //开机自动启动
                 {
-                    AutoStartKey.SetValue("DRAVIZA", AutoStartPath);
+                    AutoStartKey.SetValue("DRAVIZA", Application.ExecutablePath);
                     AutoStartFlag = 1;
                 }
                 else //取消开机自动启动
@@ -292,10 +289,10 @@ namespace DRAVIZA
         }
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (tabControl1.SelectedTab.Text.ToString() == "常用信息设置")
+            if (tabControl1.SelectedTab.Text == "常用信息设置")
             {
             }
-            if (tabControl1.SelectedTab.Text.ToString() == "看板内核设置")
+            if (tabControl1.SelectedTab.Text == "看板内核设置")
             {
             }
         }
@@ -339,8 +336,7 @@ namespace DRAVIZA
             {
                 conn.Open();
                 string sqlstr = "";
-                string coreFlag;
-                coreFlag = "0";
+                string coreFlag = "0";
                 if (radioWindowsCore.Checked) coreFlag = "1";
                 sqlstr = string.Format("update all_around_value set number_1={0},text_1=? where inner_id=100014",coreFlag);
                 OleDbCommand cmd = new OleDbCommand(sqlstr, conn);
@@ -477,7 +473,6 @@ namespace DRAVIZA
                 Data.ShowNumPerPage = Convert.ToInt32(numeric_Num_Per_Page.Value);
                 Data.PageFontSize = Convert.ToInt32(numeric_Page_Font_Size.Value);
                 Data.PageRowHeight = Convert.ToInt32(numeric_row_height.Value);
-                Data.RefreshIntervalTime = Convert.ToInt32(numeric_refresh_interval.Value);
                 Data.PageFontName = "songti"; if (radio_yahei.Checked) { Data.PageFontName = "yahei"; } if (radio_kaiti.Checked) { Data.PageFontName = "kaiti"; }
                 Data.ShowPage = "0"; if (chk_show_page.Checked) { Data.ShowPage = "1"; }
                 Data.NoBorder = "0"; if (chk_no_border.Checked) { Data.NoBorder = "1"; }
@@ -568,11 +563,11 @@ namespace DRAVIZA
 
         private void btnBrowseOpen_Click(object sender, EventArgs e)
         {
-            if (txtBrowsePath.Text.ToString() != "")
+            if (txtBrowsePath.Text != "")
             {
                 try
                 {
-                    System.Diagnostics.Process.Start(txtBrowsePath.Text.ToString());
+                    System.Diagnostics.Process.Start(txtBrowsePath.Text);
                 }
                 catch (Exception ex)
                 {
