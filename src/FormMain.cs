@@ -384,10 +384,13 @@ namespace DRAVIZA
             if (WindowState == FormWindowState.Minimized)
             {
                 // Full screen is left first, as when closing to the tray, so the taskbar comes
-                // back and the tray can show the window full screen again.
+                // back and the tray can show the window full screen again. The window state is
+                // not restored, so the window stays minimized.
                 if (m_IsFullScreen)
                 {
-                    btnFullScreen_Click(null, null);
+                    m_IsFullScreen = false;
+                    this.FormBorderStyle = FormBorderStyle.Sizable;
+                    SetFormFullScreen(false);
                 }
                 this.Hide();
                 notifyIcon.Visible = true;
